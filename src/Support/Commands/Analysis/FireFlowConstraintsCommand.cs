@@ -8,7 +8,7 @@ namespace Syrofen.Water.UI.Integration.Support.Commands.Analysis
    //===========================================================================
    public class FireFlowConstraintsCommand : RibbonCommand
    {
-      public FireFlowConstraintsCommand( string name, SyrofenParentFormUIModelBase parentFormUIModel, CommandType commandType, bool useWaitCursor, params object[] args )
+      public FireFlowConstraintsCommand( string name, SyrofenParentFormUIModelBase parentFormUIModel, CommandType commandType, bool useWaitCursor = true, params object[] args )
          : base( name, parentFormUIModel, commandType, useWaitCursor, args )
       {}
 

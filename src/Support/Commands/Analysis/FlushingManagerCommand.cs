@@ -8,7 +8,7 @@ namespace Syrofen.Water.UI.Integration.Support.Commands.Analysis
    //===========================================================================
    public class FlushingManagerCommand : RibbonCommand
    {
-      public FlushingManagerCommand( string name, SyrofenParentFormUIModelBase parentFormUIModel, CommandType commandType, bool useWaitCursor, params object[] args )
+      public FlushingManagerCommand( string name, SyrofenParentFormUIModelBase parentFormUIModel, CommandType commandType, bool useWaitCursor = true, params object[] args )
          : base( name, parentFormUIModel, commandType, useWaitCursor, args )
       {
       }

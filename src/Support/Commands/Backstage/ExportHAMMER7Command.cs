@@ -14,8 +14,8 @@ namespace Syrofen.Water.UI.Integration.Support.Commands.Backstage
    /// </summary>
    public class ExportHAMMER7Command : RibbonBackstageCommand
    {
-      public ExportHAMMER7Command( SyrofenParentFormUIModelBase parentFormUIModel, CommandType commandType, bool useWaitCursor, bool keepBackstageOpen, IRibbonServices ribbonServices, params object[] args )
-         : base( "FileExportHammer7", parentFormUIModel, commandType, useWaitCursor, keepBackstageOpen, ribbonServices, args )
+      public ExportHAMMER7Command( SyrofenParentFormUIModelBase parentFormUIModel, CommandType commandType, bool makeActive, bool runSynchronous, IRibbonServices ribbonServices, params object[] args )
+         : base( "FileExportHammer7", parentFormUIModel, commandType, makeActive, runSynchronous, ribbonServices, args )
       {
       }
 

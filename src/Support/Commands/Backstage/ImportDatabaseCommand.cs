@@ -12,8 +12,8 @@ namespace Syrofen.Water.UI.Integration.Support.Commands.Backstage
    /// </summary>
    public class ImportDatabaseCommand : RibbonBackstageCommand
    {
-      public ImportDatabaseCommand( string name, SyrofenParentFormUIModelBase parentFormUIModel, CommandType commandType, bool useWaitCursor, bool keepBackstageOpen, IRibbonServices ribbonServices, IParentForm parentForm )
-         : base( name, parentFormUIModel, commandType, useWaitCursor, keepBackstageOpen, ribbonServices )
+      public ImportDatabaseCommand( string name, SyrofenParentFormUIModelBase parentFormUIModel, CommandType commandType, bool makeActive, bool runSynchronous, IRibbonServices ribbonServices, IParentForm parentForm )
+         : base( name, parentFormUIModel, commandType, makeActive, runSynchronous, ribbonServices )
       {
          ParentForm = parentForm;
       }
