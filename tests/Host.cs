@@ -20,11 +20,14 @@ namespace Syrofen.Water.UI.Integration.Tests
 
       protected WaterWPFRibbonParentForm Form( int hmiProduct = Syrofen.Support.Support.HmiProductBeta.hmipWaterGems )
       {
-         if ( form == null )
-         {
-            form = Program.NewMainForm( hmiProduct );
-            HostJournal.Clear();
-         }
+         return ( form ?? NewForm( hmiProduct ) );
+      }
+
+      protected WaterWPFRibbonParentForm NewForm( int hmiProduct )
+      {
+         form?.Dispose();
+         form = Program.NewMainForm( hmiProduct );
+         HostJournal.Clear();
          return ( form );
       }
 
