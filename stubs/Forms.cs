@@ -89,22 +89,22 @@ namespace Syrofen.Framework.Windows.Forms.Library
 
       public static DialogResult ShowInfo( IWin32Window owner, string key, params object[] args )
       {
-         return ( Show( owner, TextManager.Current[ key, args ], MessageBoxIcon.Information ) );
+         return ( Show( owner, TextManager.Current[ key, args ], MessageBoxIcon.Information, "Info" ) );
       }
 
       public static DialogResult ShowWarning( IWin32Window owner, string text )
       {
-         return ( Show( owner, text, MessageBoxIcon.Warning ) );
+         return ( Show( owner, text, MessageBoxIcon.Warning, "Warning" ) );
       }
 
       public static DialogResult ShowError( IWin32Window owner, string text )
       {
-         return ( Show( owner, text, MessageBoxIcon.Error ) );
+         return ( Show( owner, text, MessageBoxIcon.Error, "Error" ) );
       }
 
-      private static DialogResult Show( IWin32Window owner, string text, MessageBoxIcon icon )
+      private static DialogResult Show( IWin32Window owner, string text, MessageBoxIcon icon, string kind )
       {
-         HostJournal.Write( "MessageBox " + icon + ": " + text );
+         HostJournal.Write( "MessageBox " + kind + ": " + text );
          if ( answers.Count > 0 )
             return ( answers.Dequeue() );
          return ( MessageBox.Show( owner, text, string.Empty, MessageBoxButtons.OK, icon ) );
