@@ -424,7 +424,6 @@ namespace Syrofen.Drawing.UI.Integration.Forms
       protected DockControl dockControlUserNotifications;
 
       private bool lazyInitialized;
-      private bool dockingManagerHelpInitialized;
       private DrawingControl cachedDrawingControl;
 
       public GraphicalDrawingRibbonParentForm()
@@ -554,13 +553,11 @@ namespace Syrofen.Drawing.UI.Integration.Forms
       }
 
       /// <summary>
-      /// Answers whether the help of the docking panels was already set.
+      /// Answers whether the base set the help of the docking panels; it sets none of its own.
       /// </summary>
       protected virtual bool LazyInitializeDockingManagerHelp()
       {
-         bool initialized = dockingManagerHelpInitialized;
-         dockingManagerHelpInitialized = true;
-         return ( initialized );
+         return ( false );
       }
 
       protected void LazySetDockControlHelp( DockControl dockControl, string helpID )
