@@ -175,19 +175,20 @@ namespace Syrofen.WaterProduct.Support.Actions.CONNECT
       {
       }
 
-      public HDFExportSettings HDFExportSettings => new HDFExportSettings( ( ( DomainApplicationModel )ApplicationModel ).Settings );
+      private DomainApplicationModel DomainApplicationModel => ( DomainApplicationModel )ApplicationModel;
+      public HDFExportSettings HDFExportSettings => new HDFExportSettings( DomainApplicationModel.Settings );
 
       /// <summary>
       /// Stops the export when no project is open.
       /// </summary>
       protected override bool OnBeforeExecute( IQueryApplicationState queryApplicationState, ref bool returnValue )
       {
-         return ( ( ( DomainApplicationModel )ApplicationModel ).ProjectManager.CurrentProject == null );
+         return ( DomainApplicationModel.ProjectManager.CurrentProject == null );
       }
 
       protected override bool OnExecute()
       {
-         return ( HDFExporter.Export( ( ( DomainApplicationModel )ApplicationModel ).ProjectManager.CurrentProject, GetOIDCAccessToken() ) );
+         return ( HDFExporter.Export( DomainApplicationModel.ProjectManager.CurrentProject, GetOIDCAccessToken() ) );
       }
 
       protected abstract bool SignInToOIDC();

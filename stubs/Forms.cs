@@ -472,7 +472,7 @@ namespace Syrofen.Drawing.UI.Integration.Forms
       public DrawingControl DrawingControl { get; } = new DrawingControl { Dock = DockStyle.Fill };
       public HelpProvider HelpProvider { get; } = new HelpProvider();
       public IDictionary<int, string> ScenarioTooltips { get; } = new SortedDictionary<int, string>();
-      protected object ActiveDocument => ( ( DomainApplicationModel )ParentFormUIModel.ApplicationModel ).ProjectManager.CurrentProject;
+      protected object ActiveDocument => DomainApplicationModel.ProjectManager.CurrentProject;
       protected virtual bool SupportsExportToHDF => true;
 
       private DockControl NewDockControl( string name, DockStyle dock )

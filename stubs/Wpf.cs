@@ -30,7 +30,12 @@ namespace Syrofen.Drawing.UI.Integration.Controls
       {
          ParentForm = parentForm;
          RibbonServices = ribbonServices;
-         Loaded += ( sender, e ) => JoinHandlers( this );
+         Loaded += ( sender, e ) =>
+         {
+            if ( !handlersJoined )
+               JoinHandlers( this );
+            handlersJoined = true;
+         };
       }
 
       protected IParentForm ParentForm { get; private set; }
@@ -38,9 +43,6 @@ namespace Syrofen.Drawing.UI.Integration.Controls
 
       private void JoinHandlers( DependencyObject parent )
       {
-         if ( parent == this && handlersJoined )
-            return;
-         handlersJoined = true;
          foreach ( DependencyObject child in LogicalTreeHelper.GetChildren( parent ).OfType<DependencyObject>() )
          {
             if ( child is ImageButton button && button.Tag is string handlerName )
