@@ -1192,6 +1192,11 @@ namespace Syrofen.Water.UI.Integration
             FileExportToExcel_Click(this, new Telerik.Windows.RadRoutedEventArgs());
         }
 
+        private void AnalysisCompute_Click(object sender, System.EventArgs e)
+        {
+            BeginInvoke(new ExecuteCalculationEngineDelegate(ExecuteCalculationEngine));
+        }
+
         protected override void SyrofenForm_Load(object sender, EventArgs e)
         {
             base.SyrofenForm_Load(sender, e);

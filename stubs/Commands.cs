@@ -105,6 +105,27 @@ namespace Syrofen.Drawing.UI.Integration.Support.Commands
    }
 
    //===========================================================================
+   /// <summary>
+   /// A command whose job is the parent form's handler of that name.
+   /// </summary>
+   public class ParentFormHandlerCommand : RibbonCommand
+   {
+      private readonly IParentForm parentForm;
+      private readonly string handlerName;
+
+      public ParentFormHandlerCommand( SyrofenParentFormUIModelBase parentFormUIModel, string name, IParentForm parentForm, string handlerName ) : base( name, parentFormUIModel, CommandType.None )
+      {
+         this.parentForm = parentForm;
+         this.handlerName = handlerName;
+      }
+
+      public override void Execute( object parameter )
+      {
+         parentForm.InvokeBackstageHandler( handlerName );
+      }
+   }
+
+   //===========================================================================
    public class RibbonActionCommand<T> : RibbonCommand
    {
       public RibbonActionCommand( SyrofenParentFormUIModelBase parentFormUIModel, string name, ActionBase<T> action ) : base( name, parentFormUIModel, CommandType.None )
@@ -253,6 +274,8 @@ namespace Syrofen.Drawing.UI.Integration.Support.Commands
                return ( CreateExportCommand() );
             case "AnalysisTotalizingFlowMeters":
                return ( CreateTotalizingFlowMeterCommand() );
+            case "AnalysisCompute":
+               return ( new RibbonUICommand( new ParentFormHandlerCommand( ParentFormUIModel, commandName, ParentForm, "AnalysisCompute_Click" ), commandName, commandName, commandName, string.Empty, string.Empty ) );
             default:
                return ( new RibbonUICommand( new NullCommand( ParentFormUIModel, commandName ), commandName, commandName, commandName, string.Empty, string.Empty ) );
          }

@@ -54,7 +54,7 @@ namespace Syrofen.Framework.Windows.Forms.Forms
    public interface IParentForm
    {
       /// <summary>
-      /// Runs the form's handler of that name for a page button that no command serves.
+      /// Runs the form's handler of that name for a page button or ribbon command whose job the form does.
       /// </summary>
       void InvokeBackstageHandler( string handlerName );
    }

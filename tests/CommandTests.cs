@@ -1,11 +1,14 @@
 using System.Linq;
+using System.Windows.Forms;
 using Syrofen.Drawing.UI.Integration.Support.Commands;
 using Syrofen.Drawing.UI.Integration.Support.Commands.Backstage;
 using Syrofen.Framework.Application;
 using Syrofen.Framework.UI.Integration;
+using Syrofen.Framework.Windows.Forms.Library;
 using Syrofen.Support.Support;
 using Syrofen.Water.UI.Integration.Support.Commands.Backstage;
 using Xunit;
+using CommandType = Syrofen.CommandType;
 
 namespace Syrofen.Water.UI.Integration.Tests
 {
@@ -92,10 +95,10 @@ namespace Syrofen.Water.UI.Integration.Tests
       [Fact]
       public void NamesTheWaterFactoryDoesNotMapAreServedByTheBaseOncePerName()
       {
-         IRibbonUICommand command = Form().RibbonCommandFactory.GetUICommand( "AnalysisCompute" );
-         Assert.Equal( "AnalysisCompute", command.Name );
+         IRibbonUICommand command = Form().RibbonCommandFactory.GetUICommand( "AnalysisBatchCompute" );
+         Assert.Equal( "AnalysisBatchCompute", command.Name );
          Assert.IsType<NullCommand>( ( ( RibbonUICommand )command ).Command );
-         Assert.Same( command, Form().RibbonCommandFactory.GetUICommand( "AnalysisCompute" ) );
+         Assert.Same( command, Form().RibbonCommandFactory.GetUICommand( "AnalysisBatchCompute" ) );
          Assert.Same( Form().RibbonCommandFactory.GetUICommand( "Flushing" ), Form().RibbonCommandFactory.GetUICommand( "Flushing" ) );
       }
 
@@ -116,6 +119,44 @@ namespace Syrofen.Water.UI.Integration.Tests
       public void OtherProductsHaveNoHelpPage()
       {
          Assert.Null( Form( HmiProductBeta.hmipOpenFlows ).RibbonCommandFactory.GetUICommand( "FileHelp" ) );
+      }
+   }
+
+   /// <summary>
+   /// The ribbon's Compute button, which the form's calculation engine serves.
+   /// </summary>
+   public class ComputeTests : Host
+   {
+      private void Compute()
+      {
+         _ = Form().Handle;
+         Run( "AnalysisCompute" );
+         System.Windows.Forms.Application.DoEvents();
+      }
+
+      [Fact]
+      public void ComputeRunsTheHostAndRestoresTheDrawing()
+      {
+         OpenProject();
+         Compute();
+         Assert.Equal( new[] { "ExecuteCommand AnalysisCompute None", "RefreshNeeded True", "UpdateStatusBar ProjectLoaded", "DrawingControl Restore" }, Journal );
+      }
+
+      [Fact]
+      public void AFailedComputeIsShownAndStillRestoresTheDrawing()
+      {
+         OpenProject();
+         Application.SetAnswer( CommandType.AnalysisCompute, new System.Exception( "The network has no source." ) );
+         MessageBoxLibrary.Answer( DialogResult.OK );
+         Compute();
+         Assert.Equal( new[] { "ExecuteCommand AnalysisCompute None", "MessageBox Error: The network has no source.", "DrawingControl Restore" }, Journal );
+      }
+
+      [Fact]
+      public void ComputeWithoutProjectRestoresNothing()
+      {
+         Compute();
+         Assert.Equal( new[] { "ExecuteCommand AnalysisCompute None", "RefreshNeeded True", "UpdateStatusBar ProjectLoaded" }, Journal );
       }
    }
 }
