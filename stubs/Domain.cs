@@ -25,7 +25,7 @@ namespace Syrofen.Domain
 
    public enum DomainElementType
    {
-      PalletAnalysisWaterZone
+      PalletAnalysisFireFlowNode
    }
 
    public interface IDomainProject

@@ -101,15 +101,17 @@ namespace Syrofen.OIDCClient.Application
          return ( IsInitialized = adaptor.CanUse( options ) );
       }
 
-      public Task<bool> LoginAsync()
+      public async Task<bool> LoginAsync()
       {
+         // The user signs in after the call has returned, as in a sign-in window.
+         await Task.Yield();
          if ( IsInitialized && SignInWindow.SignIn( options ) )
          {
             AccessToken = adaptor.IssueAccessToken( options );
             accessTokenExpiry = DateTime.UtcNow.AddHours( 1 );
             IsLoggedIn = true;
          }
-         return ( Task.FromResult( IsLoggedIn ) );
+         return ( IsLoggedIn );
       }
 
       public bool ValidateAccessToken()

@@ -49,7 +49,7 @@ namespace Syrofen.Water.UI.Integration.Tests
          Run( "PaletteFlushing" );
          Assert.Equal( new[] { "OpenElementTable FlushingArea" }, Journal );
          Run( "MenuItemPaletteFireFlowNode" );
-         Assert.Equal( new[] { "OpenElementTable PalletAnalysisWaterZone" }, Journal );
+         Assert.Equal( new[] { "OpenElementTable PalletAnalysisFireFlowNode" }, Journal );
       }
 
       [Fact]

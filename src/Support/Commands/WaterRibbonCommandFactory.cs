@@ -460,7 +460,7 @@ public class WaterRibbonCommandFactory : RibbonUICommandFactoryBase
 		// The command name here differs from the label keys: it reuses the PaletteFireFlowNode
 		// keys while registering under MenuItemPaletteFireFlowNode. The table is keyed by a domain
 		// element type, not a flex table id.
-		return new ElementTableRibbonUICommand(new ElementTableCommand(base.ParentFormUIModel, DomainElementType.PalletAnalysisWaterZone, false), "MenuItemPaletteFireFlowNode", "PaletteFireFlowNode", "PaletteFireFlowNode", "PaletteFireFlowNode", "fireflow", "fireflow32");
+		return new ElementTableRibbonUICommand(new ElementTableCommand(base.ParentFormUIModel, DomainElementType.PalletAnalysisFireFlowNode, false), "MenuItemPaletteFireFlowNode", "PaletteFireFlowNode", "PaletteFireFlowNode", "PaletteFireFlowNode", "fireflow", "fireflow32");
 	}
 
 	private IRibbonUICommand CreateFlushingFlexTableCommand()

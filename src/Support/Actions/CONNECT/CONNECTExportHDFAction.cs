@@ -120,9 +120,11 @@ namespace Syrofen.Water.UI.Integration.Support.Actions.CONNECT
             }
             else
             {
-               // The result is not awaited; the login state is read right away by
-               // isValidLoginResult.
-               Client.LoginAsync();
+               // The login is waited for, with the window's messages pumped so that the sign-in
+               // can finish, before isValidLoginResult reads the login state.
+               System.Threading.Tasks.Task<bool> login = Client.LoginAsync();
+               while ( !login.Wait( 50 ) )
+                  System.Windows.Forms.Application.DoEvents();
             }
          }
          catch ( Exception e )
