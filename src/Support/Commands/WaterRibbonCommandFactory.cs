@@ -128,7 +128,7 @@ public class WaterRibbonCommandFactory : RibbonUICommandFactoryBase
 	/// </summary>
 	protected override IRibbonUICommand CreateHelpCommand()
 	{
-		return ((IApplicationModel)base.ParentFormUIModel.ApplicationModel).Description.HmiProduct switch
+		return base.ParentFormUIModel.ApplicationModel.Description.HmiProduct switch
 		{
 			Syrofen.Support.Support.HmiProductBeta.hmipWaterGems => new WaterGEMSHelpUICommand(new NullCommand(base.ParentFormUIModel, "FileHelp"), "FileHelp", "FileHelp", "FileHelp", "FileHelp", "help", base.ParentFormUIModel, base.ParentForm, base.RibbonServices, this), 
 			Syrofen.Support.Support.HmiProductBeta.hmipWaterCAD => new WaterCADHelpUICommand(new NullCommand(base.ParentFormUIModel, "FileHelp"), "FileHelp", "FileHelp", "FileHelp", "FileHelp", "help", base.ParentFormUIModel, base.ParentForm, base.RibbonServices, this), 
@@ -331,7 +331,7 @@ public class WaterRibbonCommandFactory : RibbonUICommandFactoryBase
 	{
 		// The customer table action is fetched from the GraphicalActionFactory once, when the
 		// command is created, not on each click.
-		return new RibbonUICommand(new RibbonActionCommand<bool>(base.ParentFormUIModel, "ViewCustomerTable", ((IApplicationModel)base.ParentFormUIModel.ApplicationModel).GetActionFactory<GraphicalActionFactory>().GetCustomerTableAction()), "ViewCustomerTable", "ViewCustomerTable", "ViewCustomerTable", "View_ExternalCustomerMeterDataExtTooltip", "customerexternaldatatable", string.Empty);
+		return new RibbonUICommand(new RibbonActionCommand<bool>(base.ParentFormUIModel, "ViewCustomerTable", base.ParentFormUIModel.ApplicationModel.GetActionFactory<GraphicalActionFactory>().GetCustomerTableAction()), "ViewCustomerTable", "ViewCustomerTable", "ViewCustomerTable", "View_ExternalCustomerMeterDataExtTooltip", "customerexternaldatatable", string.Empty);
 	}
 
 	private IRibbonUICommand CreateSCADASignalCommand()
@@ -437,7 +437,7 @@ public class WaterRibbonCommandFactory : RibbonUICommandFactoryBase
 		// The bubble generator action comes from the WaterProductActionFactory and is resolved
 		// when the command is created. Its constructor arguments are ordered differently from the
 		// other RibbonUICommand calls, with the tooltip key in the fourth position and no images.
-		return new RibbonUICommand(new RibbonActionCommand<bool>(base.ParentFormUIModel, "ToolsBubbleGenerator", ((IApplicationModel)base.ParentFormUIModel.ApplicationModel).GetActionFactory<WaterProductActionFactory>().GetBubbleGeneratorAction()), "ToolsBubbleGenerator", "ToolsBubbleGenerator", "Tools_BubbleGeneratorExtTooltip", string.Empty, string.Empty, string.Empty);
+		return new RibbonUICommand(new RibbonActionCommand<bool>(base.ParentFormUIModel, "ToolsBubbleGenerator", base.ParentFormUIModel.ApplicationModel.GetActionFactory<WaterProductActionFactory>().GetBubbleGeneratorAction()), "ToolsBubbleGenerator", "ToolsBubbleGenerator", "Tools_BubbleGeneratorExtTooltip", string.Empty, string.Empty, string.Empty);
 	}
 
 	private IRibbonUICommand CreateMoreToolsCommand()
@@ -502,7 +502,7 @@ public class WaterRibbonCommandFactory : RibbonUICommandFactoryBase
 	private IRibbonUICommand CreateImportDatabaseCommand()
 	{
 		string tag = string.Empty;
-		switch (((IApplicationModel)base.ParentFormUIModel.ApplicationModel).Description.HmiProduct)
+		switch (base.ParentFormUIModel.ApplicationModel.Description.HmiProduct)
 		{
 		case Syrofen.Support.Support.HmiProductBeta.hmipWaterGems:
 		case Syrofen.Support.Support.HmiProductBeta.hmipHammer:
@@ -534,7 +534,7 @@ public class WaterRibbonCommandFactory : RibbonUICommandFactoryBase
 	/// </summary>
 	private IRibbonUICommand CreateImportResultsCommand()
 	{
-		RibbonUICommand ribbonUICommand = new RibbonUICommand(new ImportResultsCommand(base.ParentFormUIModel, () => ((IApplicationModel)base.ParentFormUIModel.ApplicationModel).GetActionFactory<WaterProductActionFactory>().GetIdahoImportResultFileAction(null), base.RibbonServices), "FileImportResults", "FileImportResults", "FileImportResults", string.Empty, string.Empty, string.Empty);
+		RibbonUICommand ribbonUICommand = new RibbonUICommand(new ImportResultsCommand(base.ParentFormUIModel, () => base.ParentFormUIModel.ApplicationModel.GetActionFactory<WaterProductActionFactory>().GetIdahoImportResultFileAction(null), base.RibbonServices), "FileImportResults", "FileImportResults", "FileImportResults", string.Empty, string.Empty, string.Empty);
 		ribbonUICommand.SetDispatcherElement(base.RibbonServices.DispatcherElement);
 		return ribbonUICommand;
 	}
@@ -551,7 +551,7 @@ public class WaterRibbonCommandFactory : RibbonUICommandFactoryBase
 	/// </summary>
 	private IRibbonUICommand CreateLayoutCommand()
 	{
-		return new DrawingToolToggleButtonRibbonUICommand(((GraphicalParentFormUIModelBase)(object)base.ParentFormUIModel).LayoutController.DrawingToolManager, base.LayoutCommands, new DrawingToolCommand(base.ParentFormUIModel, "PalettePressurePipe", FeatureTrackingGUIDs.ToolsLayoutPressurePipe, base.DrawingControlDelegate), "PaletteLayout", "LayoutGroup_Layout", "LayoutGroup_Layout", "PaletteLayout_ExtTooltip", "layout", "layout32");
+		return new DrawingToolToggleButtonRibbonUICommand(((GraphicalParentFormUIModelBase)base.ParentFormUIModel).LayoutController.DrawingToolManager, base.LayoutCommands, new DrawingToolCommand(base.ParentFormUIModel, "PalettePressurePipe", FeatureTrackingGUIDs.ToolsLayoutPressurePipe, base.DrawingControlDelegate), "PaletteLayout", "LayoutGroup_Layout", "LayoutGroup_Layout", "PaletteLayout_ExtTooltip", "layout", "layout32");
 	}
 
 	private IRibbonUICommand CreateValvesCommand()
@@ -565,6 +565,6 @@ public class WaterRibbonCommandFactory : RibbonUICommandFactoryBase
 	/// </summary>
 	protected virtual IRibbonUICommand CreateCONNECTHDFExportCommand()
 	{
-		return new RibbonUICommand(new RibbonActionCommand<bool>(base.ParentFormUIModel, "CONNECTExportHDF", ((IApplicationModel)base.ParentFormUIModel.ApplicationModel).GetActionFactory<WaterUIActionFactory>().CONNECTExportHDF()), "CONNECTExportHDF", "CONNECTExportHDF", "CONNECTExportHDF", "CONNECTExportHDFExtTooltip", "openflowsviewer", "openflowsviewer32");
+		return new RibbonUICommand(new RibbonActionCommand<bool>(base.ParentFormUIModel, "CONNECTExportHDF", base.ParentFormUIModel.ApplicationModel.GetActionFactory<WaterUIActionFactory>().CONNECTExportHDF()), "CONNECTExportHDF", "CONNECTExportHDF", "CONNECTExportHDF", "CONNECTExportHDFExtTooltip", "openflowsviewer", "openflowsviewer32");
 	}
 }
