@@ -70,8 +70,7 @@ namespace Syrofen.Water.UI.Integration.Support.Actions.CONNECT
          bool isInitialized = false;
          try
          {
-            HDFExportSettings hdfExportSettings = HDFExportSettings;
-            OIDCSettings oidcSettings = hdfExportSettings.OIDCSettings;
+            OIDCSettings oidcSettings = HDFExportSettings.OIDCSettings;
             Client = new Syrofen.OIDCClient.Application.OIDCClient
             (
                ApplicationModel,
